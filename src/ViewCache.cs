@@ -1,0 +1,43 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace MVVMToolKit;
+
+public sealed class ViewCache : UserControl
+{
+    private static readonly DependencyProperty ContentTypeProperty = DependencyProperty
+        .Register(nameof(ContentType),
+            typeof(Type), typeof(ViewCache), 
+            new PropertyMetadata(null, OnContentTypeChanged));
+
+    private static void OnContentTypeChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+    {
+        if (e.NewValue is Type viewType)
+        {
+            var instance = ViewFactory.GetView(viewType);
+
+            d.SetValue(ContentProperty, instance);
+        }
+    }
+
+    public Type ContentType
+    {
+        get => (Type)GetValue(ContentTypeProperty);
+        set => SetValue(ContentTypeProperty, value);
+    }
+
+    public ViewCache()
+    {
+        Unloaded += OnUnloaded;
+    }
+
+    private void OnUnloaded(object sender, RoutedEventArgs e)
+    {
+        // Detaching here means a control unloaded and later reloaded will not clear its Content on
+        // a second unload.
+        Unloaded -= OnUnloaded;
+
+        Content = null;
+    }
+}
