@@ -34,10 +34,6 @@ public sealed class ViewCache : UserControl
 
     private void OnUnloaded(object sender, RoutedEventArgs e)
     {
-        // Detaching here means a control unloaded and later reloaded will not clear its Content on
-        // a second unload.
-        Unloaded -= OnUnloaded;
-
         Content = null;
     }
 }
