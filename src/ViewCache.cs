@@ -29,7 +29,16 @@ public sealed class ViewCache : UserControl
 
     public ViewCache()
     {
+        Loaded += OnLoaded;
         Unloaded += OnUnloaded;
+    }
+
+    private void OnLoaded(object sender, RoutedEventArgs e)
+    {
+        if (ContentType is Type viewType)
+        {
+            Content = ViewFactory.GetView(viewType);
+        }
     }
 
     private void OnUnloaded(object sender, RoutedEventArgs e)
